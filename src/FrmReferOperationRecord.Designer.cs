@@ -1,0 +1,275 @@
+namespace WYPHConsole
+{
+    partial class FrmReferOperationRecord
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmReferOperationRecord));
+            this.splitContainer = new System.Windows.Forms.SplitContainer();
+            this.lblCondition = new System.Windows.Forms.Label();
+            this.dataGridView_condition = new System.Windows.Forms.DataGridView();
+            this.userIDCondition = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.userPCCondition = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.agentPCCondition = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.operationTimeCondition = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.commandCondition = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.lblResult = new System.Windows.Forms.Label();
+            this.dataGridView_result = new System.Windows.Forms.DataGridView();
+            this.userIDResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.userPCResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.agentPCResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.operationTimeResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.commandResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.戻るToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.コピーToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最新の情報に更新F5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.splitContainer.Panel1.SuspendLayout();
+            this.splitContainer.Panel2.SuspendLayout();
+            this.splitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_condition)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_result)).BeginInit();
+            this.menuStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // splitContainer
+            // 
+            this.splitContainer.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.splitContainer.Location = new System.Drawing.Point(23, 29);
+            this.splitContainer.Name = "splitContainer";
+            this.splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
+            // splitContainer.Panel1
+            // 
+            this.splitContainer.Panel1.Controls.Add(this.lblCondition);
+            this.splitContainer.Panel1.Controls.Add(this.dataGridView_condition);
+            // 
+            // splitContainer.Panel2
+            // 
+            this.splitContainer.Panel2.Controls.Add(this.lblResult);
+            this.splitContainer.Panel2.Controls.Add(this.dataGridView_result);
+            this.splitContainer.Panel2.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.splitContainer.Size = new System.Drawing.Size(509, 530);
+            this.splitContainer.SplitterDistance = 203;
+            this.splitContainer.TabIndex = 23;
+            this.splitContainer.Resize += new System.EventHandler(this.splitContainer_Resize);
+            this.splitContainer.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.splitContainer_SplitterMoved);
+            // 
+            // lblCondition
+            // 
+            this.lblCondition.AutoSize = true;
+            this.lblCondition.Location = new System.Drawing.Point(22, 17);
+            this.lblCondition.Name = "lblCondition";
+            this.lblCondition.Size = new System.Drawing.Size(53, 12);
+            this.lblCondition.TabIndex = 2;
+            this.lblCondition.Text = "検索条件";
+            // 
+            // dataGridView_condition
+            // 
+            this.dataGridView_condition.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView_condition.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.userIDCondition,
+            this.userPCCondition,
+            this.agentPCCondition,
+            this.operationTimeCondition,
+            this.commandCondition});
+            this.dataGridView_condition.Location = new System.Drawing.Point(53, 115);
+            this.dataGridView_condition.Name = "dataGridView_condition";
+            this.dataGridView_condition.RowTemplate.Height = 21;
+            this.dataGridView_condition.Size = new System.Drawing.Size(670, 60);
+            this.dataGridView_condition.TabIndex = 1;
+            this.dataGridView_condition.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_condition_CellValueChanged);
+            this.dataGridView_condition.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_condition_CellEnter);
+            this.dataGridView_condition.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView_condition_RowsRemoved);
+            // 
+            // userIDCondition
+            // 
+            this.userIDCondition.HeaderText = "ユーザＩＤ";
+            this.userIDCondition.Name = "userIDCondition";
+            // 
+            // userPCCondition
+            // 
+            this.userPCCondition.HeaderText = "ユーザＰＣ";
+            this.userPCCondition.Name = "userPCCondition";
+            // 
+            // agentPCCondition
+            // 
+            this.agentPCCondition.HeaderText = "エージェントＰＣ";
+            this.agentPCCondition.Name = "agentPCCondition";
+            // 
+            // operationTimeCondition
+            // 
+            this.operationTimeCondition.HeaderText = "操作時間";
+            this.operationTimeCondition.Name = "operationTimeCondition";
+            // 
+            // commandCondition
+            // 
+            this.commandCondition.HeaderText = "コマンド";
+            this.commandCondition.Name = "commandCondition";
+            // 
+            // lblResult
+            // 
+            this.lblResult.AutoSize = true;
+            this.lblResult.Location = new System.Drawing.Point(29, 20);
+            this.lblResult.Name = "lblResult";
+            this.lblResult.Size = new System.Drawing.Size(53, 12);
+            this.lblResult.TabIndex = 1;
+            this.lblResult.Text = "検索結果";
+            // 
+            // dataGridView_result
+            // 
+            this.dataGridView_result.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView_result.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.userIDResult,
+            this.userPCResult,
+            this.agentPCResult,
+            this.operationTimeResult,
+            this.commandResult});
+            this.dataGridView_result.Location = new System.Drawing.Point(31, 95);
+            this.dataGridView_result.MultiSelect = false;
+            this.dataGridView_result.Name = "dataGridView_result";
+            this.dataGridView_result.ReadOnly = true;
+            this.dataGridView_result.RowTemplate.Height = 21;
+            this.dataGridView_result.Size = new System.Drawing.Size(830, 151);
+            this.dataGridView_result.TabIndex = 0;
+            // 
+            // userIDResult
+            // 
+            this.userIDResult.HeaderText = "ユーザＩＤ";
+            this.userIDResult.Name = "userIDResult";
+            this.userIDResult.ReadOnly = true;
+            // 
+            // userPCResult
+            // 
+            this.userPCResult.HeaderText = "ユーザＰＣ";
+            this.userPCResult.Name = "userPCResult";
+            this.userPCResult.ReadOnly = true;
+            // 
+            // agentPCResult
+            // 
+            this.agentPCResult.HeaderText = "エージェントＰＣ";
+            this.agentPCResult.Name = "agentPCResult";
+            this.agentPCResult.ReadOnly = true;
+            // 
+            // operationTimeResult
+            // 
+            this.operationTimeResult.HeaderText = "操作時間";
+            this.operationTimeResult.Name = "operationTimeResult";
+            this.operationTimeResult.ReadOnly = true;
+            // 
+            // commandResult
+            // 
+            this.commandResult.HeaderText = "コマンド";
+            this.commandResult.Name = "commandResult";
+            this.commandResult.ReadOnly = true;
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.戻るToolStripMenuItem,
+            this.コピーToolStripMenuItem,
+            this.最新の情報に更新F5ToolStripMenuItem});
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(971, 26);
+            this.menuStrip.TabIndex = 24;
+            this.menuStrip.Text = "menuStrip1";
+            // 
+            // 戻るToolStripMenuItem
+            // 
+            this.戻るToolStripMenuItem.Name = "戻るToolStripMenuItem";
+            this.戻るToolStripMenuItem.Size = new System.Drawing.Size(104, 22);
+            this.戻るToolStripMenuItem.Text = "メニューへ戻る";
+            this.戻るToolStripMenuItem.Click += new System.EventHandler(this.戻るToolStripMenuItem_Click);
+            // 
+            // コピーToolStripMenuItem
+            // 
+            this.コピーToolStripMenuItem.Name = "コピーToolStripMenuItem";
+            this.コピーToolStripMenuItem.Size = new System.Drawing.Size(56, 22);
+            this.コピーToolStripMenuItem.Text = "コピー";
+            this.コピーToolStripMenuItem.Click += new System.EventHandler(this.コピーToolStripMenuItem_Click);
+            // 
+            // 最新の情報に更新F5ToolStripMenuItem
+            // 
+            this.最新の情報に更新F5ToolStripMenuItem.Name = "最新の情報に更新F5ToolStripMenuItem";
+            this.最新の情報に更新F5ToolStripMenuItem.Size = new System.Drawing.Size(140, 22);
+            this.最新の情報に更新F5ToolStripMenuItem.Text = "最新の情報に更新(F5)";
+            this.最新の情報に更新F5ToolStripMenuItem.Click += new System.EventHandler(this.最新の情報に更新F5ToolStripMenuItem_Click);
+            // 
+            // FrmReferOperationRecord
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(971, 791);
+            this.Controls.Add(this.menuStrip);
+            this.Controls.Add(this.splitContainer);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "FrmReferOperationRecord";
+            this.Text = "WatchYourPC Hyper 操作履歴照会";
+            this.Load += new System.EventHandler(this.FrmReferOperationRecord_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmReferOperationRecord_FormClosing);
+            this.Resize += new System.EventHandler(this.FrmReferOperationRecord_Resize);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmReferOperationRecord_KeyDown);
+            this.splitContainer.Panel1.ResumeLayout(false);
+            this.splitContainer.Panel1.PerformLayout();
+            this.splitContainer.Panel2.ResumeLayout(false);
+            this.splitContainer.Panel2.PerformLayout();
+            this.splitContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_condition)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_result)).EndInit();
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.SplitContainer splitContainer;
+        private System.Windows.Forms.Label lblCondition;
+        private System.Windows.Forms.DataGridView dataGridView_condition;
+        private System.Windows.Forms.DataGridViewComboBoxColumn userIDCondition;
+        private System.Windows.Forms.DataGridViewComboBoxColumn userPCCondition;
+        private System.Windows.Forms.DataGridViewComboBoxColumn agentPCCondition;
+        private System.Windows.Forms.DataGridViewTextBoxColumn operationTimeCondition;
+        private System.Windows.Forms.DataGridViewComboBoxColumn commandCondition;
+        private System.Windows.Forms.Label lblResult;
+        private System.Windows.Forms.DataGridView dataGridView_result;
+        private System.Windows.Forms.DataGridViewTextBoxColumn userIDResult;
+        private System.Windows.Forms.DataGridViewTextBoxColumn userPCResult;
+        private System.Windows.Forms.DataGridViewTextBoxColumn agentPCResult;
+        private System.Windows.Forms.DataGridViewTextBoxColumn operationTimeResult;
+        private System.Windows.Forms.DataGridViewTextBoxColumn commandResult;
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem 戻るToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem コピーToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最新の情報に更新F5ToolStripMenuItem;
+    }
+
+}
