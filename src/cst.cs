@@ -101,4 +101,10 @@ namespace WYPHConsole
 		
 #endregion
 	}
+
+	static class Reload					// 照会画面の再読込み種類（ビットの組合せで指定）
+	{
+		public const int Data = cst.LOAD_DATA;
+		public const int Combo = cst.LOAD_COMBO;
+	}
 }
