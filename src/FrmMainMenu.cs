@@ -20,6 +20,8 @@ namespace WYPHConsole
 
         private void FrmMainMenu_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit raises this event again under Mono; the program is already ending.
+            if (!Flag.isAlive) return;
             // Closing the main menu window ends the whole application, not just this form, with
             // the same flag-first order as the end button.
             Flag.isAlive = false;

@@ -49,6 +49,7 @@ namespace WYPHConsole
 
         private void FrmReferActiveAgent_Load(object sender, System.EventArgs e)
         {
+            allocate_splitContainer();
             reload();
         }
 
@@ -185,6 +186,7 @@ namespace WYPHConsole
 
             // 最終行は空白行なので外します
             rows = this.dataGridView_result.Rows.Count - 1;
+            this.dataGridView_result.CurrentCell = null;
             // Removing index 0 repeatedly drops every data row and keeps the trailing new-row
             // placeholder.
             for (int j = 0; j < rows; j++)

@@ -61,6 +61,7 @@ namespace WYPHConsole
 		FrmReferAppRecord_Load(object sender, EventArgs e)
 		{
 			//データ読み込みを行う
+			allocate_splitContainer();
 			reload();
 		}
 
@@ -212,6 +213,7 @@ namespace WYPHConsole
 
 			//行を削除する(固定での指定)
 			int rowCount = dataGridView_result.Rows.Count - 1;
+			dataGridView_result.CurrentCell = null;
 			for (int i = 0; i < rowCount; i++)
 			{
 				// This always removes index 0, so the grid shrinks from the front, and the last

@@ -101,6 +101,7 @@ namespace WYPHConsole
         /// <param name="e"></param>
         private void FrmReferOperationRecord_Load(object sender, System.EventArgs e)
         {
+            allocate_splitContainer();
             reload();
         }
 
@@ -312,6 +313,7 @@ namespace WYPHConsole
             // grid. Removing index 0 ii times clears every data row above it. For example, with 5
             // rows in the grid, 4 are removed.
             ii = dataGridView_result.Rows.Count - 1;
+            dataGridView_result.CurrentCell = null;
             for (int i = 0; i < ii; i++)
             {
                 dataGridView_result.Rows.RemoveAt(0);

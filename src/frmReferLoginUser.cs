@@ -51,6 +51,7 @@ namespace WYPHConsole
         }
         private void FrmReferLoginUser_Load(object sender, EventArgs e)
         {
+            allocate_splitContainer();
             reload();
         }
 
@@ -196,6 +197,7 @@ namespace WYPHConsole
             // 検索結果初期化
             //==================
             int n = dataGridView_result.Rows.Count - 1;
+            dataGridView_result.CurrentCell = null;
             for (int i = 0; i < n; i++)
             {
                 dataGridView_result.Rows.RemoveAt(0);

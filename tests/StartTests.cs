@@ -1,0 +1,75 @@
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using WYPHConsole;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void AgentDataWrittenIsReadBack()
+    {
+        using (var folder = new TempDataFolder())
+        {
+            data.agent_data = new[]
+            {
+                new agent_data_type { name = "PC1", nickname = "受付", status = cst.STATUS_OK, usb = cst.USB_VALID, memo = "１階" },
+            };
+
+            Program.agent_data_write();
+            data.agent_data = null;
+            Program.agent_data_read();
+
+            Assert.Equal(new[]
+            {
+                new agent_data_type { name = "PC1", nickname = "受付", status = cst.STATUS_OK, usb = cst.USB_VALID, memo = "１階" },
+            }, data.agent_data);
+        }
+    }
+
+    [Fact]
+    public void NewNameInTemporaryAgentIsAddedOnceAndTheFileDeleted()
+    {
+        using (var folder = new TempDataFolder())
+        {
+            data.agent_data = new[] { new agent_data_type { name = "PC1", nickname = "PC1", status = cst.STATUS_OK, usb = cst.USB_FOLLOW_POLICY } };
+            Program.agent_data_write();
+            folder.WriteTab("temporaryAgent.tab", "PC1", "PC2", "PC2");
+
+            Program.agent_data_read();
+
+            var added = new agent_data_type { name = "PC2", nickname = "PC2", status = cst.STATUS_NG, usb = cst.USB_FOLLOW_POLICY, memo = "自動登録データ" };
+            Assert.Equal(new[] { "PC1", "PC2" }, System.Array.ConvertAll(data.agent_data, a => a.name));
+            Assert.Equal(added, data.agent_data[1]);
+            Assert.False(File.Exists(folder.File("temporaryAgent.tab")));
+            data.agent_data = null;
+            Program.agent_data_read();
+            Assert.Equal(added, data.agent_data[1]);
+        }
+    }
+
+    [Fact]
+    public void ServerQuitEndsTheRunningServer()
+    {
+        string dir = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
+        using (Process server = Process.Start(Path.Combine(dir, "WatchYourPCHyper.exe")))
+        {
+            for (int i = 0; i < 50 && !util.mapfile_read(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(util.mapfile_read());
+
+            util.send_server_quit();
+
+            Assert.True(server.WaitForExit(5000));
+            Assert.False(util.mapfile_read());
+        }
+    }
+
+    [Fact]
+    public void LicenceKeyIsRefused()
+    {
+        Assert.False(util.key_check("1234567890"));
+    }
+}
