@@ -27,6 +27,11 @@ public sealed class TempDataFolder : IDisposable
         System.IO.File.WriteAllLines(File(name), lines, Encoding.GetEncoding("Shift_JIS"));
     }
 
+    public string[] ReadTab(string name)
+    {
+        return System.IO.File.ReadAllLines(File(name), Encoding.GetEncoding("Shift_JIS"));
+    }
+
     public void Dispose()
     {
         Directory.Delete(Path, true);
