@@ -1,25 +1,17 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using WYPHConsole;
 using Xunit;
 
 public class BasicTests : IDisposable
 {
-    static BasicTests()
-    {
-        // A registry of the tests' own, before anything opens one.
-        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
-    }
-
     readonly TempDataFolder folder = new TempDataFolder();
     readonly FrmMenteBasic form;
 
     public BasicTests()
     {
-        Registry.LocalMachine.DeleteSubKeyTree(cst.SUB_KEY, false);
-        Registry.LocalMachine.CreateSubKey(cst.SUB_KEY).Close();
+        TestRegistry.Reset();
         util.set_registry(cst.SUB_KEY, "PASS", "secret");
         data.agent_data = new agent_data_type[0];
         form = Parameter.frmMenteBasic = new FrmMenteBasic();

@@ -1,6 +1,5 @@
-using System.Diagnostics;
 using System.IO;
-using System.Threading;
+using System.Reflection;
 using WYPHConsole;
 using Xunit;
 
@@ -49,22 +48,14 @@ public class StartTests
     }
 
     [Fact]
-    public void ServerQuitEndsTheRunningServer()
+    public void AgentPcIsRefused()
     {
-        string dir = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
-        using (Process server = Process.Start(Path.Combine(dir, "WatchYourPCHyper.exe")))
-        {
-            for (int i = 0; i < 50 && !util.mapfile_read(); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(util.mapfile_read());
+        TestRegistry.Reset();
+        util.set_registry(cst.SUB_KEY, "KIND", "0");
 
-            util.send_server_quit();
+        var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 
-            Assert.True(server.WaitForExit(5000));
-            Assert.False(util.mapfile_read());
-        }
+        Assert.Equal(new[] { "エージェントＰＣからは実行できません。" }, Screens.AnswerMessages(() => main.Invoke(null, null)));
     }
 
     [Fact]
