@@ -60,8 +60,8 @@ namespace WYPHConsole
 		private void
 		FrmReferAppRecord_Load(object sender, EventArgs e)
 		{
-			//データ読み込みを行う
 			allocate_splitContainer();
+			//データ読み込みを行う
 			reload();
 		}
 
