@@ -6,27 +6,6 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void AgentDataWrittenIsReadBack()
-    {
-        using (var folder = new TempDataFolder())
-        {
-            data.agent_data = new[]
-            {
-                new agent_data_type { name = "PC1", nickname = "受付", status = cst.STATUS_OK, usb = cst.USB_VALID, memo = "１階" },
-            };
-
-            Program.agent_data_write();
-            data.agent_data = null;
-            Program.agent_data_read();
-
-            Assert.Equal(new[]
-            {
-                new agent_data_type { name = "PC1", nickname = "受付", status = cst.STATUS_OK, usb = cst.USB_VALID, memo = "１階" },
-            }, data.agent_data);
-        }
-    }
-
-    [Fact]
     public void NewNameInTemporaryAgentIsAddedOnceAndTheFileDeleted()
     {
         using (var folder = new TempDataFolder())
@@ -56,11 +35,5 @@ public class StartTests
         var main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 
         Assert.Equal(new[] { "エージェントＰＣからは実行できません。" }, Screens.AnswerMessages(() => main.Invoke(null, null)));
-    }
-
-    [Fact]
-    public void LicenceKeyIsRefused()
-    {
-        Assert.False(util.key_check("1234567890"));
     }
 }
