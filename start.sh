@@ -3,12 +3,14 @@
 # README's test command, or with `dotnet build src`.
 # The registry values that the code reads are set as the installer would, only where not set yet:
 # KIND ("1" server PC, set KIND=0 in the environment for an agent PC) and DATAPATH (run/data).
+# fonts.conf gives Mono the font measure that the forms were laid out with (see README).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 out=$here/src/bin/Debug/net48
 
 export MONO_REGISTRY_PATH=${MONO_REGISTRY_PATH:-$here/run/registry}
 export MONO_IOMAP=all
+export FONTCONFIG_FILE=$here/fonts.conf
 export PATH=$out:$PATH
 
 # the key that cst.SUB_KEY names, as Mono keeps it: lower case, one folder a part
