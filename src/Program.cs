@@ -180,9 +180,9 @@ namespace WYPHConsole
             str = util.read_file(filepath);
             try
             {
-                // data_dismantle fills agentdata through ref; a false result or any exception,
-                // such as a non-numeric status, resets the list to zero entries instead of keeping
-                // a partial one.
+                // data_dismantle fills agentdata through ref; a false result or any exception
+                // resets the list to zero entries instead of keeping a partial one. A non-numeric
+                // status or usb keeps its row, as 無効 and 使用を禁止する (util.getStatus, getUsb).
                 result = util.data_dismantle(str, ref agentdata);
                 if (result == true)
                 {
@@ -196,8 +196,8 @@ namespace WYPHConsole
                         // the same order, so both must change together.
                         data.agent_data[i].name = agentdata[i, 0];
                         data.agent_data[i].nickname = agentdata[i, 1];
-                        data.agent_data[i].status = Convert.ToInt16(agentdata[i, 2]);
-                        data.agent_data[i].usb = Convert.ToInt16(agentdata[i, 3]);
+                        data.agent_data[i].status = util.toInt(agentdata[i, 2], cst.STATUS_NG);
+                        data.agent_data[i].usb = util.toInt(agentdata[i, 3], cst.USB_INVALID);
                         data.agent_data[i].memo = agentdata[i, 4];
                     }
                 }
@@ -309,7 +309,7 @@ namespace WYPHConsole
             try
             {
                 // A null agent_data throws here and the catch skips the write, leaving the
-                // existing file untouched; write failures are also ignored silently.
+                // existing file untouched; the catch tells the user that nothing was written.
                 int l1 = data.agent_data.GetLength(0);
                 agentdata = new string[l1, 5];
                 for (int i = 0; i < l1; i++)
@@ -327,6 +327,7 @@ namespace WYPHConsole
             }
             catch
             {
+                MessageBox.Show("エージェント情報の書き込みに失敗しました。", "エージェント設定", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -357,7 +358,7 @@ namespace WYPHConsole
                         // user_data_write.
                         data.user_data[i].userID = userdata[i, 0];
                         data.user_data[i].password = userdata[i, 1];
-                        data.user_data[i].status = Convert.ToInt16(userdata[i, 2]);
+                        data.user_data[i].status = util.toInt(userdata[i, 2], cst.STATUS_NG);
                         data.user_data[i].memo = userdata[i, 3];
                     }
                 }
@@ -399,6 +400,7 @@ namespace WYPHConsole
             }
             catch
             {
+                MessageBox.Show("ユーザ情報の書き込みに失敗しました。", "ユーザ設定", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -428,7 +430,7 @@ namespace WYPHConsole
                         // ngApp_data_write.
                         data.ngApp_data[i].fileName = ngAppdata[i, 0];
                         data.ngApp_data[i].appName = ngAppdata[i, 1];
-                        data.ngApp_data[i].status = Convert.ToInt16(ngAppdata[i, 2]);
+                        data.ngApp_data[i].status = util.toInt(ngAppdata[i, 2], cst.STATUS_NG);
                         data.ngApp_data[i].memo = ngAppdata[i, 3];
                     }
                 }
@@ -469,6 +471,7 @@ namespace WYPHConsole
             }
             catch
             {
+                MessageBox.Show("アプリ禁止情報の書き込みに失敗しました。", "起動禁止アプリ設定", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -495,11 +498,11 @@ namespace WYPHConsole
 
                     for (int i = 0; i < l1; i++)
                     {
-                        // The first three columns are parsed as Int16, so a non-numeric value in
-                        // any row discards the whole policy list.
-                        data.policy_data[i].kind = Convert.ToInt16(policydata[i, 0]);
-                        data.policy_data[i].valid = Convert.ToInt16(policydata[i, 1]);
-                        data.policy_data[i].showMessage = Convert.ToInt16(policydata[i, 2]);
+                        // The first three columns are numbers; a non-numeric one reads as 0, so
+                        // the row is kept.
+                        data.policy_data[i].kind = util.toInt(policydata[i, 0], 0);
+                        data.policy_data[i].valid = util.toInt(policydata[i, 1], 0);
+                        data.policy_data[i].showMessage = util.toInt(policydata[i, 2], 0);
                         data.policy_data[i].message = policydata[i, 3];
                     }
                 }
@@ -542,6 +545,7 @@ namespace WYPHConsole
             }
             catch
             {
+                MessageBox.Show("ポリシー情報の書き込みに失敗しました。", "セキュリティポリシー設定", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -27,6 +27,27 @@ public class StartTests
     }
 
     [Fact]
+    public void NonNumericStatusKeepsEveryAgentAndUser()
+    {
+        using (var folder = new TempDataFolder())
+        {
+            string contents = null;
+            util.data_assemble(ref contents, new[,] { { "PC1", "受付", "1", "3", "" }, { "PC2", "", "x", "", "" } });
+            util.write_file(folder.File("agent.dat"), contents);
+            util.data_assemble(ref contents, new[,] { { "admin", "pass", "1", "" }, { "guest", "", "?", "" } });
+            util.write_file(folder.File("user.dat"), contents);
+
+            Program.agent_data_read();
+            Program.user_data_read();
+
+            Assert.Equal(new[] { cst.STATUS_OK, cst.STATUS_NG }, System.Array.ConvertAll(data.agent_data, a => a.status));
+            Assert.Equal(new[] { cst.USB_VALID, cst.USB_INVALID }, System.Array.ConvertAll(data.agent_data, a => a.usb));
+            Assert.Equal(new[] { "admin", "guest" }, System.Array.ConvertAll(data.user_data, u => u.userID));
+            Assert.Equal(cst.STATUS_NG, data.user_data[1].status);
+        }
+    }
+
+    [Fact]
     public void AgentPcIsRefused()
     {
         TestRegistry.Reset();
