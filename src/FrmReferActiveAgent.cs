@@ -116,6 +116,7 @@ namespace WYPHConsole
                     while (!tfp.EndOfData)
                     {
                         values = tfp.ReadFields();
+                        if (values.Length < 2) continue;
 
                         data = values[0];
                         // The Hashtable removes duplicates. Its key order is not the file order,

@@ -147,6 +147,7 @@ namespace WYPHConsole
 					while (!tfp.EndOfData)
 					{
 						fields = tfp.ReadFields();
+						if (fields.Length < 2) continue;
 
 						st = fields[0];
 						if (pcNameArray[st] == null)

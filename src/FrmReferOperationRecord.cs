@@ -206,6 +206,7 @@ namespace WYPHConsole
                     while (!parser.EndOfData)
                     {
                         elm = parser.ReadFields();
+                        if (elm.Length < 5) continue;
                         key = elm[0];
                         // The Hashtables are used as sets. A key is added only when it is absent,
                         // so duplicate values in the file give one combo entry each. The order of
@@ -228,10 +229,9 @@ namespace WYPHConsole
                         {
                             agentpcHash.Add(key, "");
                         }
-                        // Convert.ToInt32 throws on a non-numeric command field, and a line with
-                        // fewer than five fields throws on indexing. Either one lands in the empty
-                        // catch, leaving the combos as they were before this call.
-                        key = get_command_string(Convert.ToInt32(elm[4]));
+                        // A line with fewer than five fields is skipped above, and a non-numeric
+                        // command field reads as -1, 不明コマンド.
+                        key = get_command_string(util.toInt(elm[4], -1));
                         if (commandHash[key] == null)
                         {
                             commandHash.Add(key, "");
@@ -362,13 +362,12 @@ namespace WYPHConsole
                     data.operationRecord_data[i].userPC = buf[i, 1].ToUpper();
                     data.operationRecord_data[i].agentPC = buf[i, 2].ToUpper();
                     data.operationRecord_data[i].operationTime = buf[i, 3];
-                    data.operationRecord_data[i].command = get_command_string(Convert.ToInt32(buf[i, 4]));
+                    data.operationRecord_data[i].command = get_command_string(util.toInt(buf[i, 4], -1));
                 }
             }
             catch
             {
-                // Any bad row, for example a non-numeric command or a missing column, discards the
-                // whole result, not just that row.
+                // Only a file whose lines all have fewer than five fields ends here.
                 data.operationRecord_data = null;
             }
         }
@@ -418,7 +417,7 @@ namespace WYPHConsole
                     // The command is compared as its display text, not its number. Every number
                     // without its own case maps to the same "other" text, so choosing that text
                     // matches all of those numbers together.
-                    if (!isVoid(d.command) && get_command_string(Convert.ToInt32(st[4])) != d.command)
+                    if (!isVoid(d.command) && get_command_string(util.toInt(st[4], -1)) != d.command)
                     {
                         b = false;
                     }

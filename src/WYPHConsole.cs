@@ -52,7 +52,7 @@ namespace WYPHConsole
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            txtPass.BackColor = Color.Red;
+            txtPass.BackColor = Color.White;
 
             if (txtPass.Text == "")
             {
@@ -173,6 +173,8 @@ namespace WYPHConsole
         static extern IntPtr OpenFileMapping(uint dwDesiredAccess, bool bInheritHandle, string lpName);
         [DllImport("kernel32.dll")]
         static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, Int32 dwMap);
+        [DllImport("kernel32.dll")]
+        static extern bool UnmapViewOfFile(IntPtr lpBaseAddress);
         [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
         static extern bool CloseHandle(IntPtr hObject);
 
@@ -456,7 +458,17 @@ namespace WYPHConsole
                     {
                         //CSVファイルから1行読み取る
                         items = parser.ReadFields();
-                        if (read_data_check(items))
+                        bool matched;
+                        try
+                        {
+                            matched = read_data_check(items);
+                        }
+                        catch (IndexOutOfRangeException)
+                        {
+                            // A line without the column that a condition tests does not match it.
+                            matched = false;
+                        }
+                        if (matched)
                         {
                             total_data_count++;
                             // Only the first 500 rows that pass the check are returned, but
@@ -468,10 +480,9 @@ namespace WYPHConsole
                             }
                         }
 
-                        // The column count comes from the last line read, even one the check
-                        // rejected. A stored row with fewer fields makes the copy throw, and the
-                        // result is empty.
-                        columns = items.Length;
+                        // The column count is the widest line read, even one the check rejected.
+                        // A stored row with fewer fields gets empty cells in the copy.
+                        if (items.Length > columns) columns = items.Length;
                   }
 
                 }
@@ -486,7 +497,7 @@ namespace WYPHConsole
                     items = array_data[j] as string[];
                     for (int m = 0; m < columns; m++)
                     {
-                       fields[j, m] = items[m];
+                       fields[j, m] = m < items.Length ? items[m] : "";
                     }
                 }
 
@@ -513,7 +524,7 @@ namespace WYPHConsole
             if (!File.Exists(fileName)) { return true; }
 
             string out_fileName = fileName + "_";;
-            StreamWriter sw;
+            StreamWriter sw = null;
             string[] items;
 
             file_lock();
@@ -556,6 +567,7 @@ namespace WYPHConsole
             }
             catch
             {
+                if (sw != null) sw.Close();
                 return false;
             }
             finally
@@ -698,6 +710,7 @@ namespace WYPHConsole
             IntPtr buffer = MapViewOfFile(mapping, 0xF001F, 0, 0, 0);
             object obj = Marshal.PtrToStructure(buffer, typeof(share_data_type));
             share_data = (share_data_type)obj;
+            UnmapViewOfFile(buffer);
             CloseHandle(mapping);
 
             return true;

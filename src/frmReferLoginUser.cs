@@ -120,8 +120,9 @@ namespace WYPHConsole
                     while (!parser.EndOfData)
                     {
                         // Fields 1 and 2 are the computer name and user ID; a line with fewer than
-                        // three fields throws and drops into the empty catch.
+                        // three fields is skipped.
                         string[] st = parser.ReadFields();
+                        if (st.Length < 3) continue;
                         string name = st[1];
                         // The Hashtables only remove duplicates. Their key order is not the file
                         // order, so the combo items come out unsorted.

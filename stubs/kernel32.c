@@ -1,7 +1,7 @@
 /*
- * Stand-in for the kernel32.dll calls in util (OpenFileMapping, MapViewOfFile, CloseHandle):
- * a named file mapping is the POSIX shared memory object of that name, which the server
- * stand-in (server.c) creates. A handle is the descriptor plus one, so that 0 means failure.
+ * Stand-in for the kernel32.dll calls in util (OpenFileMapping, MapViewOfFile, UnmapViewOfFile,
+ * CloseHandle): a named file mapping is the POSIX shared memory object of that name, which the
+ * server stand-in (server.c) creates. A handle is the descriptor plus one, so that 0 means failure.
  */
 #include <fcntl.h>
 #include <stdint.h>
@@ -9,6 +9,9 @@
 #include <sys/mman.h>
 #include <sys/stat.h>
 #include <unistd.h>
+
+/* each view's size, which munmap needs and UnmapViewOfFile is not given */
+static struct { void *view; size_t size; } views[64];
 
 intptr_t OpenFileMapping(uint32_t dwDesiredAccess, int bInheritHandle, const char *lpName)
 {
@@ -34,7 +37,31 @@ void *MapViewOfFile(intptr_t hFileMappingObject, uint32_t dwDesiredAccess,
 		size = (size_t)(st.st_size - offset);
 	}
 	void *view = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_SHARED, fd, offset);
-	return view == MAP_FAILED ? NULL : view;
+	if (view == MAP_FAILED)
+		return NULL;
+	for (int i = 0; i < 64; i++)
+	{
+		if (views[i].view == NULL)
+		{
+			views[i].view = view;
+			views[i].size = size;
+			break;
+		}
+	}
+	return view;
+}
+
+int UnmapViewOfFile(void *lpBaseAddress)
+{
+	for (int i = 0; i < 64; i++)
+	{
+		if (lpBaseAddress != NULL && views[i].view == lpBaseAddress)
+		{
+			views[i].view = NULL;
+			return munmap(lpBaseAddress, views[i].size) == 0;
+		}
+	}
+	return 0;
 }
 
 int CloseHandle(intptr_t hObject)
