@@ -16,7 +16,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmCtrlAgentQuit_FormClosing(object sender, FormClosingEventArgs e)
@@ -24,7 +24,7 @@ namespace WYPHConsole
             if (Flag.isAlive)
             {
                 e.Cancel = true;
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -36,7 +36,7 @@ namespace WYPHConsole
                 // The quit command is sent only after the user confirms OK; Cancel leaves the
                 // screen open.
                 util.send_agent_quit();
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
         private void allocate()

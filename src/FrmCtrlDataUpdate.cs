@@ -14,7 +14,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmCtrlDataUpdate_FormClosing(object sender, FormClosingEventArgs e)
@@ -24,7 +24,7 @@ namespace WYPHConsole
             if (Flag.isAlive)
             {
                 e.Cancel = true;
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -41,7 +41,7 @@ namespace WYPHConsole
                 // The update is sent only after the user confirms; Cancel leaves this form open
                 // with nothing sent.
                 util.send_data_update();
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 

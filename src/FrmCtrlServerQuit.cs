@@ -16,7 +16,7 @@ namespace WYPHConsole
 
 		private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Parameter.openForm(this, 2);
+			Parameter.openForm(this, cst.MAIN_MENU);
 		}
 
 		private void FrmCtrlServerQuit_FormClosing(object sender, FormClosingEventArgs e)
@@ -27,7 +27,7 @@ namespace WYPHConsole
 			if (true == Flag.isAlive)
 			{
 				e.Cancel = true;
-				Parameter.openForm(this, 2);
+				Parameter.openForm(this, cst.MAIN_MENU);
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace WYPHConsole
 			{
 				util.send_server_quit();
 
-				Parameter.openForm(this, 2);
+				Parameter.openForm(this, cst.MAIN_MENU);
 			}
 		}
 		

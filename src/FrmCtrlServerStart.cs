@@ -18,7 +18,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmCtrlServerStart_FormClosing(object sender, FormClosingEventArgs e)
@@ -27,7 +27,7 @@ namespace WYPHConsole
             {
                 e.Cancel = true;
 
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -49,7 +49,7 @@ namespace WYPHConsole
                     proc.StartInfo.FileName = exe;
                     proc.Start();
 
-                    Parameter.openForm(this, 2);
+                    Parameter.openForm(this, cst.MAIN_MENU);
                 }
                 catch
                 {

@@ -33,67 +33,67 @@ namespace WYPHConsole
             // Each menu button only hands a fixed form code to Parameter.openForm, which decides
             // what opens; a button's code must match the code that Parameter.openForm expects for
             // that screen.
-            Parameter.openForm(this, 303);
+            Parameter.openForm(this, cst.MENTE_USER);
         }
 
         private void btnMenteAgent_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 301);
+            Parameter.openForm(this, cst.MENTE_AGENT);
         }
 
         private void btnMenteNGApp_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 302);
+            Parameter.openForm(this, cst.MENTE_NGAPP);
         }
 
         private void btnMentePolicy_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 304);
+            Parameter.openForm(this, cst.MENTE_POLICY);
         }
 
         private void btnMenteBasic_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 305);
+            Parameter.openForm(this, cst.MENTE_BASIC);
         }
 
         private void btnReferAppRecord_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 101);
+            Parameter.openForm(this, cst.REFER_APPRECORD);
         }
 
         private void btnReferOperation_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 102);
+            Parameter.openForm(this, cst.REFER_OPERATIONRECORD);
         }
 
         private void btnReferLoginUser_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 103);
+            Parameter.openForm(this, cst.REFER_LOGINUSER);
         }
 
         private void btnReferActiveAgent_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 104);
+            Parameter.openForm(this, cst.REFER_ACTIVEAGENT);
         }
 
         private void btnCtrlAgentQuit_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 201);
+            Parameter.openForm(this, cst.CTRL_AGENTQUIT);
         }
 
         private void btnCtrlServerQuit_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 202);
+            Parameter.openForm(this, cst.CTRL_SERVERQUIT);
         }
 
         private void btnCtrlServerStart_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 203);
+            Parameter.openForm(this, cst.CTRL_SERVERSTART);
         }
 
         private void btnCtrlDataUpdate_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 204);
+            Parameter.openForm(this, cst.CTRL_DATAUPDATE);
         }
 
         private void info_Click(object sender, EventArgs e)

@@ -38,12 +38,13 @@ namespace WYPHConsole
         private void FrmMenteAgent_FormClosing(object sender, FormClosingEventArgs e)
         {
             // While Flag.isAlive is set, closing the window is cancelled and
-            // Parameter.openForm(this, 2) is called instead, the same as the back menu item.
+            // Parameter.openForm(this, cst.MAIN_MENU) is called instead, the same as the back
+            // menu item.
             if (Flag.isAlive)
             {
                 e.Cancel = true;
                 
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -54,7 +55,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

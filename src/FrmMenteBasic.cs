@@ -101,7 +101,7 @@ namespace WYPHConsole
         //------------------------------------------------------------
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmMenteBasic_FormClosing(object sender, FormClosingEventArgs e)
@@ -109,7 +109,7 @@ namespace WYPHConsole
             if (Flag.isAlive == true)
             {
                 e.Cancel = true;
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 

@@ -23,12 +23,12 @@ namespace WYPHConsole
 
 		private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Parameter.openForm(this, 2);
+			Parameter.openForm(this, cst.MAIN_MENU);
 		}
 
 		/// <summary>
 		/// While Flag.isAlive is true, closing with the X button is cancelled and the menu screen
-		/// (form 2) opens instead, so this form stays alive for reuse.
+		/// (cst.MAIN_MENU) opens instead, so this form stays alive for reuse.
 		/// </summary>
 		private void FrmMentePolicy_FormClosing(object sender, FormClosingEventArgs e)
 		{
@@ -38,7 +38,7 @@ namespace WYPHConsole
 			if (true == Flag.isAlive)
 			{
 				e.Cancel = true;
-				Parameter.openForm(this, 2);
+				Parameter.openForm(this, cst.MAIN_MENU);
 			}
 		}
 

@@ -210,7 +210,7 @@ namespace WYPHConsole
 			if(Flag.isAlive)
 			{
 				e.Cancel = true;
-				Parameter.openForm(this, 2);
+				Parameter.openForm(this, cst.MAIN_MENU);
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace WYPHConsole
 
 		private void 戻るToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Parameter.openForm(this, 2);
+			Parameter.openForm(this, cst.MAIN_MENU);
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)

@@ -43,7 +43,7 @@ namespace WYPHConsole
             {
                 e.Cancel = true;
 
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -405,7 +405,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmReferActiveAgent_KeyDown(object sender, KeyEventArgs e)

@@ -48,12 +48,12 @@ namespace WYPHConsole
 		private void
 		FrmReferAppRecord_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// While Flag.isAlive is set, closing only returns to screen 2 and does not destroy the
-			// form.
+			// While Flag.isAlive is set, closing only returns to the main menu and does not
+			// destroy the form.
 			if (Flag.isAlive)
 			{
 				e.Cancel = true;
-				Parameter.openForm(this, 2);
+				Parameter.openForm(this, cst.MAIN_MENU);
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace WYPHConsole
 		//
 		private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Parameter.openForm(this, 2);
+			Parameter.openForm(this, cst.MAIN_MENU);
 		}
 
 		//

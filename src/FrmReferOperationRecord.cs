@@ -90,7 +90,7 @@ namespace WYPHConsole
             if (Flag.isAlive)
             {
                 e.Cancel = true;
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
 
@@ -112,7 +112,7 @@ namespace WYPHConsole
         /// <param name="e"></param>
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         #endregion

@@ -797,62 +797,62 @@ namespace WYPHConsole
             // auth_check runs before every form switch, whatever form is requested.
             util.auth_check();
             Form form;
-            // The code picks the shared form instance; codes 101 to 204 also call form_show first
-            // so the form refreshes its contents before it is shown. Any unlisted code shows the
-            // form passed in frm.
+            // The code picks the shared form instance; the REFER_ and CTRL_ screens also call
+            // form_show first so the form refreshes its contents before it is shown. Any unlisted
+            // code shows the form passed in frm.
             switch (i)
             {
-                case 1:
+                case cst.LOGIN:
                     form = frmLogin;
                     break;
-                case 2:
+                case cst.MAIN_MENU:
                     form = frmMainMenu;
                     break;
-                case 101:
+                case cst.REFER_APPRECORD:
                     frmReferAppRecord.form_show();
                     form = frmReferAppRecord;
                     break;
-                case 102:
+                case cst.REFER_OPERATIONRECORD:
                     frmReferOperationRecord.form_show();
                     form = frmReferOperationRecord;
                     break;
-                case 103:
+                case cst.REFER_LOGINUSER:
                     frmReferLoginUser.form_show();
                     form = frmReferLoginUser;
                     break;
-                case 104:
+                case cst.REFER_ACTIVEAGENT:
                     frmReferActiveAgent.form_show();
                     form = frmReferActiveAgent;
                     break;
-                case 201:
+                case cst.CTRL_AGENTQUIT:
                     frmCtrlAgentQuit.form_show();
                     form = frmCtrlAgentQuit;
                     break;
-                case 202:
+                case cst.CTRL_SERVERQUIT:
                     frmCtrlServerQuit.form_show();
                     form = frmCtrlServerQuit;
                     break;
-                case 203:
+                case cst.CTRL_SERVERSTART:
                     frmCtrlServerStart.form_show();
                     form = frmCtrlServerStart;
                     break;
-                case 204:
+                case cst.CTRL_DATAUPDATE:
                     frmCtrlDataUpdate.form_show();
                     form = frmCtrlDataUpdate;
                     break;
-                case 301:
+                case cst.MENTE_AGENT:
                     form = frmMenteAgent;
                     break;
-                case 302:
+                case cst.MENTE_NGAPP:
                     form = frmMenteNgApp;
                     break;
-                case 303:
+                case cst.MENTE_USER:
                     form = frmMenteUser;
                     break;
-                case 304:
+                case cst.MENTE_POLICY:
                     form = frmMentePolicy;
                     break;
-                case 305:
+                case cst.MENTE_BASIC:
                     form = frmMenteBasic;
                     break;
                 default:

@@ -71,7 +71,7 @@ namespace WYPHConsole
                 return;
             }
 
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
             util.moveCenter(Process.GetCurrentProcess().MainWindowHandle);
         }
 

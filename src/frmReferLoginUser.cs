@@ -42,11 +42,11 @@ namespace WYPHConsole
         private void FrmReferLoginUser_FormClosing(object sender, FormClosingEventArgs e)
         {
             // While Flag.isAlive is set, closing is cancelled and control goes back through
-            // Parameter.openForm(this, 2), so the form stays alive for reuse.
+            // Parameter.openForm(this, cst.MAIN_MENU), so the form stays alive for reuse.
             if (Flag.isAlive)
             {
                 e.Cancel = true;
-                Parameter.openForm(this, 2);
+                Parameter.openForm(this, cst.MAIN_MENU);
             }
         }
         private void FrmReferLoginUser_Load(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace WYPHConsole
 
         private void 戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Parameter.openForm(this, 2);
+            Parameter.openForm(this, cst.MAIN_MENU);
         }
 
         private void FrmReferLoginUser_Resize(object sender, EventArgs e)
