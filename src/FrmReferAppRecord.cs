@@ -542,7 +542,7 @@ namespace WYPHConsole
 			// form is still being built. Load performs the first reload instead.
 			if (this.Visible)
 			{
-				reload(1);
+				reload(Reload.Data);
 			}
 		}
 
@@ -620,7 +620,7 @@ namespace WYPHConsole
 		{
 			if (this.Visible)
 			{
-				reload(1);
+				reload(Reload.Data);
 			}
 		}
 
@@ -649,24 +649,24 @@ namespace WYPHConsole
 		private void
 		reload()
 		{
-			reload(3);
+			reload(Reload.Combo | Reload.Data);
 		}
 
-		//{1:データの読み込みのみ/2:コンボボックスのみ/3:両方}
+		//{Reload.Data:データの読み込みのみ/Reload.Combo:コンボボックスのみ/両方}
 		private void
 		reload(int kind)
 		{
-			// 1 reloads only the data, 2 reloads only the combos, 3 reloads both. Any other value
-			// does nothing. Case 3 builds the combos before the data load.
+			// Data reloads only the data, Combo only the combos, both flags both. Any other value
+			// does nothing. With both, the combos are built before the data load.
 			switch (kind)
 			{
-				case 1:
+				case Reload.Data:
 					data_load();
 					break;
-				case 2:
+				case Reload.Combo:
 					makeCombo();
 					break;
-				case 3:
+				case Reload.Combo | Reload.Data:
 					makeCombo();
 					data_load();
 					break;

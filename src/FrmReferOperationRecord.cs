@@ -230,8 +230,8 @@ namespace WYPHConsole
                             agentpcHash.Add(key, "");
                         }
                         // A line with fewer than five fields is skipped above, and a non-numeric
-                        // command field reads as -1, 不明コマンド.
-                        key = get_command_string(util.toInt(elm[4], -1));
+                        // command field reads as COMMAND_NOT_FOUND, 不明コマンド.
+                        key = get_command_string(util.toInt(elm[4], COMMAND_NOT_FOUND));
                         if (commandHash[key] == null)
                         {
                             commandHash.Add(key, "");
@@ -362,7 +362,7 @@ namespace WYPHConsole
                     data.operationRecord_data[i].userPC = buf[i, 1].ToUpper();
                     data.operationRecord_data[i].agentPC = buf[i, 2].ToUpper();
                     data.operationRecord_data[i].operationTime = buf[i, 3];
-                    data.operationRecord_data[i].command = get_command_string(util.toInt(buf[i, 4], -1));
+                    data.operationRecord_data[i].command = get_command_string(util.toInt(buf[i, 4], COMMAND_NOT_FOUND));
                 }
             }
             catch
@@ -417,7 +417,7 @@ namespace WYPHConsole
                     // The command is compared as its display text, not its number. Every number
                     // without its own case maps to the same "other" text, so choosing that text
                     // matches all of those numbers together.
-                    if (!isVoid(d.command) && get_command_string(util.toInt(st[4], -1)) != d.command)
+                    if (!isVoid(d.command) && get_command_string(util.toInt(st[4], COMMAND_NOT_FOUND)) != d.command)
                     {
                         b = false;
                     }
@@ -529,9 +529,9 @@ namespace WYPHConsole
             // CellValueChanged and RowsRemoved can fire while the form is hidden, for example
             // while it is being built. The Visible test keeps those events from running a search.
             if (Visible == false) return;
-            // Kind 1 runs only the search. The combo lists are not rebuilt here, so changing a
+            // Reload.Data runs only the search. The combo lists are not rebuilt here, so changing a
             // condition does not reset the DataSource of the grid being edited.
-            reload(1);
+            reload(Reload.Data);
         }
 
         /// <summary>コマンド番号をコマンドの文字に変換する
@@ -543,7 +543,7 @@ namespace WYPHConsole
         {
             switch (i)
             {
-                case -1:          return "不明コマンド";
+                case COMMAND_NOT_FOUND: return "不明コマンド";
             	case MENU_HTML:	  return "メニュー";
                 case LOGIN_HTML:  return "ログイン";
                 case LOGOUT_HTML: return "ログアウト";
@@ -637,7 +637,7 @@ namespace WYPHConsole
         private void dataGridView_condition_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             if (Visible == false) return;
-            reload(1);
+            reload(Reload.Data);
         }
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace WYPHConsole
         /// </summary>
         private void reload()
         {
-            reload(3);
+            reload(Reload.Combo | Reload.Data);
         }
 
         /// <summary>照会画面のデータ再読み込み
@@ -678,18 +678,18 @@ namespace WYPHConsole
         /// 　検索条件が変更された時
         /// 　最新の情報に更新する時
         /// </summary>
-        /// <param name="kind"> kind = 1   検索のみ行う
-        ///                     kind = 2   リストの取得のみ行う
-        ///                     kind = 3   リストを取得し検索を行う
+        /// <param name="kind"> kind = Reload.Data                  検索のみ行う
+        ///                     kind = Reload.Combo                 リストの取得のみ行う
+        ///                     kind = Reload.Combo | Reload.Data   リストを取得し検索を行う
         ///                     それ以外   何もしない
         /// </param>
         private void reload(int kind)
         {
             switch (kind)
             {
-                case 1: data_load(); break;
-                case 2: makeCombo(); break;
-                case 3: makeCombo(); data_load(); break;
+                case Reload.Data: data_load(); break;
+                case Reload.Combo: makeCombo(); break;
+                case Reload.Combo | Reload.Data: makeCombo(); data_load(); break;
                 default: break;
             }
         }
@@ -708,7 +708,7 @@ namespace WYPHConsole
         /// </summary>
         private void refresh()
         {
-            // Kind 3 rebuilds the combo lists from the file before searching, so entries added
+            // Both kinds rebuild the combo lists from the file before searching, so entries added
             // since the last load become selectable.
             reload();
             string msg = "最新の情報に更新しました。";

@@ -391,7 +391,7 @@ namespace WYPHConsole
             {
                 // Only the list is reloaded; reloading the combos while a combo cell is being
                 // edited would replace its data source.
-                reload(1);
+                reload(Reload.Data);
             }
         }
 
@@ -469,7 +469,7 @@ namespace WYPHConsole
         {
             if (Visible)
             {
-                reload(1);
+                reload(Reload.Data);
             }
         }
 
@@ -491,20 +491,20 @@ namespace WYPHConsole
 
         private void reload()
         {
-            // Kind 3 rebuilds the combos before the list, so both reflect the same file contents.
-            reload(3);
+            // Both kinds rebuild the combos before the list, so both reflect the same file contents.
+            reload(Reload.Combo | Reload.Data);
         }
         private void reload(int kind)
         {
             switch (kind)
             {
-                case 1: //一覧更新
+                case Reload.Data: //一覧更新
                     data_load();
                     break;
-                case 2: //コンボボックス更新
+                case Reload.Combo: //コンボボックス更新
                     makeCombo();
                     break;
-                case 3: //一覧・コンボボックス更新
+                case Reload.Combo | Reload.Data: //一覧・コンボボックス更新
                     makeCombo();
                     data_load();
                     break;
