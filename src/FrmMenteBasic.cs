@@ -132,7 +132,7 @@ namespace WYPHConsole
             string val;
             try
             {
-                val = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "TERM");
+                val = util.get_registry(cst.SUB_KEY, "TERM");
                 data.basic_data.term = Convert.ToInt32(val);
             }
             catch
@@ -149,7 +149,7 @@ namespace WYPHConsole
             }
             try
             {
-                val = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "TIMEOUT");
+                val = util.get_registry(cst.SUB_KEY, "TIMEOUT");
                 data.basic_data.timeout = Convert.ToInt32(val);
             }
             catch
@@ -162,7 +162,7 @@ namespace WYPHConsole
             }
             // ライセンスキー
             data.basic_data.key = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "KEY");
-            data.basic_data.pass = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "PASS");
+            data.basic_data.pass = util.get_registry(cst.SUB_KEY, "PASS");
 
             // 表示
             txtTimeout.Text = data.basic_data.timeout.ToString();
@@ -187,21 +187,21 @@ namespace WYPHConsole
         {
             switch (kind)
             {
-                case 1:
+                case cst.BASIC_TIMEOUT:
                     data.basic_data.timeout = util.toInt(txtTimeout.Text, 5);
-                    util.set_registry("SOFTWARE\\WatchYourPCHyper\\Env", "TIMEOUT", data.basic_data.timeout);
+                    util.set_registry(cst.SUB_KEY, "TIMEOUT", data.basic_data.timeout);
                     break;
-                case 2:
+                case cst.BASIC_TERM:
                     data.basic_data.term = util.toInt(lstTerm.SelectedItem.ToString(), 2);
-                    util.set_registry("SOFTWARE\\WatchYourPCHyper\\Env", "TERM", data.basic_data.term);
+                    util.set_registry(cst.SUB_KEY, "TERM", data.basic_data.term);
                     break;
                 case 3:
                     data.basic_data.key = txtLicense.Text;
                     util.set_registry("SOFTWARE\\WatchYourPCHyper\\Env", "KEY", data.basic_data.key);
                     break;
-                case 4:
+                case cst.BASIC_PASS:
                     data.basic_data.pass = txtPassNew.Text;
-                    util.set_registry("SOFTWARE\\WatchYourPCHyper\\Env", "PASS", data.basic_data.pass);
+                    util.set_registry(cst.SUB_KEY, "PASS", data.basic_data.pass);
                     break;
                 default:
                     break;
@@ -216,7 +216,7 @@ namespace WYPHConsole
             int num;
             switch (kind)
             {
-                case 1:
+                case cst.BASIC_TIMEOUT:
                     txtTimeout.BackColor = Color.White;
                     msg = "ログインタイムアウト（分）は１以上の数字を入力して下さい。";
 
@@ -238,7 +238,7 @@ namespace WYPHConsole
                     }
 
                     break;
-                case 2:
+                case cst.BASIC_TERM:
                     lstTerm.BackColor = Color.White;
                     break;
                 case 3:
@@ -258,7 +258,7 @@ namespace WYPHConsole
                         return false;
                     }
                     break;
-                case 4:
+                case cst.BASIC_PASS:
                     txtPassNow.BackColor = Color.White;
                     txtPassNewRe.BackColor = Color.White;
 
@@ -288,8 +288,8 @@ namespace WYPHConsole
         //--------------------------------------------------
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (check(1) == false) return;
-            data_save(1);
+            if (check(cst.BASIC_TIMEOUT) == false) return;
+            data_save(cst.BASIC_TIMEOUT);
 
             string msg = "保存しました。\n\nメニューから 設定反映 を実行するとシステムに反映されます。";
             MessageBox.Show(msg, "基本設定", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -301,8 +301,8 @@ namespace WYPHConsole
         //--------------------------------------------------
         private void btnTrunc_Click(object sender, EventArgs e)
         {
-            if (check(2) == false) return;
-            data_save(2);
+            if (check(cst.BASIC_TERM) == false) return;
+            data_save(cst.BASIC_TERM);
             string msg;
             if (data.basic_data.term == 0)
             {
@@ -415,12 +415,12 @@ namespace WYPHConsole
         //--------------------------------------------------
         private void btnPass_Click(object sender, EventArgs e)
         {
-            if (check(4) == false) return;
+            if (check(cst.BASIC_PASS) == false) return;
 
             string msg = "管理者パスワードを変更しました。";
             MessageBox.Show(msg, "基本設定", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-            data_save(4);
+            data_save(cst.BASIC_PASS);
             txtPassNow.Text = "";
             txtPassNew.Text = "";
             txtPassNewRe.Text = "";

@@ -156,19 +156,19 @@ namespace WYPHConsole
 			// entries overwrite the same controls.
 			for (int i = 0, n =  data.policy_data.GetLength(0); i < n; i++ )
 			{
-				if (1 == data.policy_data[i].kind)
+				if (cst.POLICY_OPENING == data.policy_data[i].kind)
 				{
 					if ( 1 == data.policy_data[i].showMessage ) rdoOpeningYes.Checked = true;
 					txtOpening.Text = data.policy_data[i].message;
 				}
 
-				if (2 == data.policy_data[i].kind)
+				if (cst.POLICY_NGAPP == data.policy_data[i].kind)
 				{
 					if (1 == data.policy_data[i].showMessage) rdoNgAppMessage.Checked = true;
 					txtNgApp.Text = data.policy_data[i].message;
 				}
 
-				if (3 == data.policy_data[i].kind)
+				if (cst.POLICY_USB == data.policy_data[i].kind)
 				{
 					// valid decides block versus allow; showMessage only splits the allowed case,
 					// so a blocked entry shows rdoUsbNG whatever its showMessage.
@@ -193,7 +193,7 @@ namespace WYPHConsole
 
 			// ＝＝＝ オープニング ＝＝＝
 
-			data.policy_data[0].kind = 1;
+			data.policy_data[0].kind = cst.POLICY_OPENING;
 
 			if ( rdoOpeningYes.Checked )
 			{
@@ -209,7 +209,7 @@ namespace WYPHConsole
 
 			// ＝＝＝ 起動禁止アプリ ＝＝＝
 
-			data.policy_data[1].kind = 2;
+			data.policy_data[1].kind = cst.POLICY_NGAPP;
 			// The banned-app entry is always stored as valid; only showMessage reflects the radio
 			// choice.
 			data.policy_data[1].valid = 1;
@@ -226,7 +226,7 @@ namespace WYPHConsole
 
 			// ＝＝＝ ＵＳＢメモリー ＝＝＝
 
-			data.policy_data[2].kind = 3;
+			data.policy_data[2].kind = cst.POLICY_USB;
 
 			// Blocked USB stores valid 0 and showMessage 0; the message text is still saved, even
 			// when the box is disabled.

@@ -51,7 +51,7 @@ namespace WYPHConsole
                     // before its window is moved.
                     if (this_pro.Id != process.Id)
                     {
-                        data.path = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "PATH");
+                        data.path = util.get_registry(cst.SUB_KEY, "PATH");
                         //起動済みのウィンドウを中央に移動する
                         util.moveCenter(process.MainWindowHandle);
 
@@ -70,7 +70,7 @@ namespace WYPHConsole
         static bool isServer()
         {
             string kind;
-            kind = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "KIND");
+            kind = util.get_registry(cst.SUB_KEY, "KIND");
             // Only the exact string "1" counts as server; a missing value or any other text is
             // treated as an agent PC.
             if (kind == "1") return true;
@@ -120,9 +120,9 @@ namespace WYPHConsole
             setInitSize(Parameter.frmMenteBasic, 600, 400);
 
             //データパス設定
-            data.data_path = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "DATAPATH");
+            data.data_path = util.get_registry(cst.SUB_KEY, "DATAPATH");
 
-            data.basic_data.pass = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "PASS");
+            data.basic_data.pass = util.get_registry(cst.SUB_KEY, "PASS");
             data.basic_data.key = util.get_registry("SOFTWARE\\WatchYourPCHyper\\Env", "KEY");
 
             // Settings are read from the registry before the data files because every file path
@@ -251,10 +251,10 @@ namespace WYPHConsole
                         }
                         agNew[rCount].name = tempAg[i, 0];
                         agNew[rCount].nickname = tempAg[i, 0];
-                        // Auto-registered agents get status 2 and usb 1, and the PC name is also
-                        // used as the nickname.
-                        agNew[rCount].status = 2;
-                        agNew[rCount].usb = 1;
+                        // Auto-registered agents get status STATUS_NG and usb USB_FOLLOW_POLICY,
+                        // and the PC name is also used as the nickname.
+                        agNew[rCount].status = cst.STATUS_NG;
+                        agNew[rCount].usb = cst.USB_FOLLOW_POLICY;
                         agNew[rCount].memo = "自動登録データ";
 
                         data.agent_data = agNew;

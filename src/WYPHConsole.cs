@@ -473,7 +473,7 @@ namespace WYPHConsole
                             total_data_count++;
                             // Only the first 500 rows that pass the check are returned, but
                             // total_data_count counts every passing row.
-                            if (disp_data_count < 500)
+                            if (disp_data_count < cst.MAX_LINE_COUNT)
                             {
                                 disp_data_count++;
                                 array_data.Add(items);
@@ -615,8 +615,8 @@ namespace WYPHConsole
         {
             switch (i)
             {
-                case 1: return "切断"; 
-                case 2: return "接続";
+                case cst.AGENT_DISCONNECT: return "切断"; 
+                case cst.AGENT_CONNECT: return "接続";
             }
 
             return  "不正";
@@ -627,8 +627,8 @@ namespace WYPHConsole
         {
             switch (i)
             {
-                case 1: return "有効"; 
-                case 2: return "無効";
+                case cst.STATUS_OK: return "有効"; 
+                case cst.STATUS_NG: return "無効";
            }
 
             return  "不正";
@@ -639,9 +639,9 @@ namespace WYPHConsole
         {
            switch (i)
             {
-                case 1: return "セキュリティポリシーに従う"; 
-                case 2: return "使用を禁止する";
-                case 3: return "使用を許可する";
+                case cst.USB_FOLLOW_POLICY: return "セキュリティポリシーに従う"; 
+                case cst.USB_INVALID: return "使用を禁止する";
+                case cst.USB_VALID: return "使用を許可する";
             }
 
             return  "不正";
@@ -651,19 +651,19 @@ namespace WYPHConsole
         {
             if (st == "セキュリティポリシーに従う")
             {
-                return 1;
+                return cst.USB_FOLLOW_POLICY;
             }
             else if (st == "使用を禁止する")
             {
-                return 2;
+                return cst.USB_INVALID;
             }
             else if (st == "使用を許可する")
             {
-                return 3;
+                return cst.USB_VALID;
             }
             else
             {
-                return 2;
+                return cst.USB_INVALID;
             }
         }
 
@@ -671,11 +671,11 @@ namespace WYPHConsole
         {
             if (st == "有効")
             {
-                return 1;
+                return cst.STATUS_OK;
             }
             else
             {
-                return 2;
+                return cst.STATUS_NG;
             }
         }
 
