@@ -280,7 +280,6 @@ namespace WYPHConsole
 
                 case 4:
                     // The memo has no rule and may be empty; it always passes.
-                    object o = dataGridView.Rows[line].Cells[col].Value;
                     break;
 
             }

@@ -123,7 +123,7 @@ namespace WYPHConsole
 			int col = e.ColumnIndex;		// 編集対象の列番号
 
 			// The last grid row is the empty row for new input, so it is never validated.
-			if(line==(int)(dataGridView.Rows.Count-1))	// 最終行はチェックしない
+			if(line==dataGridView.Rows.Count-1)	// 最終行はチェックしない
 			{
 				return;
 			}
@@ -368,8 +368,6 @@ namespace WYPHConsole
 				case 3:							// メモ
 
 					// The memo may be blank, so this column never fails.
-					object obj = dataGridView.Rows[line].Cells[ 3 ].Value as Object;
-
 					break;
 
 				default :

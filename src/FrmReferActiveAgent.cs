@@ -21,9 +21,7 @@ namespace WYPHConsole
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            Keys key = keyData;
-
-            if (key == Keys.Enter)
+            if (keyData == Keys.Enter)
             {
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
                 return true;
@@ -228,7 +226,6 @@ namespace WYPHConsole
                 // If st is null or lacks a second column, the exception lands in the catch and the
                 // data is cleared to null.
                 int rows = st.GetLength(0);
-                int colms = st.GetLength(1);
 
                 data.active_agent_data = new active_agent_data_type[rows];
                 for (int j = 0; j < rows; j++)

@@ -272,9 +272,8 @@ namespace WYPHConsole
 			{
 				//二次元配列であるかを調べる
 				int ctRow = appRecord_str.GetLength(0);
-				// GetLength(1) throws when the array is null or not two-dimensional. The catch
-				// then sets appRecord_data to null, and data_load shows an empty result.
-				int ctCol = appRecord_str.GetLength(1);
+				// When every line lacks a column, the reads below throw. The catch then sets
+				// appRecord_data to null, and data_load shows an empty result.
 
 				data.appRecord_data = new appRecord_data_type[ctRow];
 

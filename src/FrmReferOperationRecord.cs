@@ -354,7 +354,6 @@ namespace WYPHConsole
             try
             {
                 int ii = buf.GetLength(0);
-                int jj = buf.GetLength(1);
                 data.operationRecord_data = new operationRecord_data_type[ii];
                 for (int i = 0; i < ii; i++)
                 {

@@ -187,7 +187,6 @@ namespace WYPHConsole
                 if (result == true)
                 {
                     int l1 = agentdata.GetLength(0);
-                    int l2 = agentdata.GetLength(1);
                     data.agent_data = new agent_data_type[l1];
 
                     for (int i = 0; i < l1; i++)
@@ -349,7 +348,6 @@ namespace WYPHConsole
                 if (result == true)
                 {
                     int l1 = userdata.GetLength(0);
-                    int l2 = userdata.GetLength(1);
                     data.user_data = new user_data_type[l1];
 
                     for (int i = 0; i < l1; i++)
@@ -421,7 +419,6 @@ namespace WYPHConsole
                 if (result == true)
                 {
                     int l1 = ngAppdata.GetLength(0);
-                    int l2 = ngAppdata.GetLength(1);
                     data.ngApp_data = new ngApp_data_type[l1];
 
                     for (int i = 0; i < l1; i++)
@@ -493,7 +490,6 @@ namespace WYPHConsole
                 if (result == true)
                 {
                     int l1 = policydata.GetLength(0);
-                    int l2 = policydata.GetLength(1);
                     data.policy_data = new policy_data_type[l1];
 
                     for (int i = 0; i < l1; i++)

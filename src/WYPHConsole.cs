@@ -342,10 +342,7 @@ namespace WYPHConsole
         /// <returns>バイト数</returns>
         public static int getShiftJISLength(string st)
         {
-            Encoding enc = Encoding.GetEncoding("Shift_JIS");
-            int count = enc.GetByteCount(st); 
-
-            return count;
+            return Encoding.GetEncoding("Shift_JIS").GetByteCount(st);
         }
 
         /// <summary>
@@ -401,9 +398,7 @@ namespace WYPHConsole
                 return "";
             }
 
-            string ret_val = st.Substring(cut_start, cut_end - cut_start);
-
-            return ret_val;
+            return st.Substring(cut_start, cut_end - cut_start);
         }
 
         #endregion
@@ -414,8 +409,7 @@ namespace WYPHConsole
         {
             int total_data_count = 0;
             int disp_data_count = 0;
-            string[,] rows = read_file_tabString(file_name, ref total_data_count, ref disp_data_count, new read_file_tabString_Delegate(dummy_check));
-            return rows;
+            return read_file_tabString(file_name, ref total_data_count, ref disp_data_count, new read_file_tabString_Delegate(dummy_check));
         }
 
         /// <summary>
@@ -523,7 +517,7 @@ namespace WYPHConsole
         {
             if (!File.Exists(fileName)) { return true; }
 
-            string out_fileName = fileName + "_";;
+            string out_fileName = fileName + "_";
             StreamWriter sw = null;
             string[] items;
 
@@ -708,8 +702,7 @@ namespace WYPHConsole
             }
 
             IntPtr buffer = MapViewOfFile(mapping, 0xF001F, 0, 0, 0);
-            object obj = Marshal.PtrToStructure(buffer, typeof(share_data_type));
-            share_data = (share_data_type)obj;
+            share_data = (share_data_type)Marshal.PtrToStructure(buffer, typeof(share_data_type));
             UnmapViewOfFile(buffer);
             CloseHandle(mapping);
 
@@ -724,7 +717,7 @@ namespace WYPHConsole
         {
             if (mapfile_read())
             {
-                SendMessage(share_data.share_window_handle, WM_AGENT_QUIT, (IntPtr)0, (IntPtr)0);
+                SendMessage(share_data.share_window_handle, WM_AGENT_QUIT, IntPtr.Zero, IntPtr.Zero);
             }
         }
 
@@ -735,7 +728,7 @@ namespace WYPHConsole
         {
             if (mapfile_read())
             {
-                SendMessage(share_data.share_window_handle, WM_SERVER_QUIT, (IntPtr)0, (IntPtr)0);
+                SendMessage(share_data.share_window_handle, WM_SERVER_QUIT, IntPtr.Zero, IntPtr.Zero);
             }
         }
 
@@ -743,7 +736,7 @@ namespace WYPHConsole
         {
             if (mapfile_read())
             {
-                SendMessage(share_data.share_window_handle, WM_SETTING_UPDATE, (IntPtr)0, (IntPtr)0);
+                SendMessage(share_data.share_window_handle, WM_SETTING_UPDATE, IntPtr.Zero, IntPtr.Zero);
             }
        }
 

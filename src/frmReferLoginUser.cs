@@ -108,14 +108,11 @@ namespace WYPHConsole
             util.file_lock();
             try
             {
-                Microsoft.VisualBasic.FileIO.FieldType fieldType =
-                        Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-
                 using (Microsoft.VisualBasic.FileIO.TextFieldParser parser =
                      new Microsoft.VisualBasic.FileIO.TextFieldParser(
                     filePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
                 {
-                    parser.TextFieldType = fieldType;
+                    parser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
                     parser.SetDelimiters("\t");
                     while (!parser.EndOfData)
                     {
@@ -228,7 +225,6 @@ namespace WYPHConsole
             try
             {
                 int na = ary.GetLength(0);
-                int ni = ary.GetLength(1);
                 data.login_user_data = new login_user_data_type[na];
                 for (int n = 0; n < na; n++)
                 {
@@ -356,7 +352,7 @@ namespace WYPHConsole
             int x = this.Width;
             int y = this.Height;
             int menu_h = menuStrip.Height;
-            splitContainer.Top = menu_h + 10; ;
+            splitContainer.Top = menu_h + 10;
             splitContainer.Left = 20;
             splitContainer.Width = x - 60;
             splitContainer.Height = y - splitContainer.Top - 55;
