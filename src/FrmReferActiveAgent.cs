@@ -109,25 +109,25 @@ namespace WYPHConsole
                     tfp.SetDelimiters("\t");
 
                     string[] values;
-                    string data;
+                    string key;
 
                     while (!tfp.EndOfData)
                     {
                         values = tfp.ReadFields();
                         if (values.Length < 2) continue;
 
-                        data = values[0];
+                        key = values[0];
                         // The Hashtable removes duplicates. Its key order is not the file order,
                         // so the drop-down order can differ from the file.
-                        if (hsName[data] == null)
+                        if (hsName[key] == null)
                         {
-                            hsName.Add(data, "");
+                            hsName.Add(key, "");
                         }
 
-                        data = values[1];
-                        if (hsNickname[data] == null)
+                        key = values[1];
+                        if (hsNickname[key] == null)
                         {
-                            hsNickname.Add(data, "");
+                            hsNickname.Add(key, "");
                         }
                     }
                 }

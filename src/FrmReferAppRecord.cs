@@ -561,7 +561,7 @@ namespace WYPHConsole
 			string tab = "\t";
 			string kaigyou = "\n";
 			string copy_st = "";
-			string kaigyou_str = "コンピュータ名" + tab + "ニックネーム" + tab + "ＰＩＤ"
+			string header = "コンピュータ名" + tab + "ニックネーム" + tab + "ＰＩＤ"
 				+ tab + "名前" + tab + "モジュール名" + tab + "開始日時" + tab + "終了日時"
 				+ tab + "起動禁止アプリ";
 
@@ -569,7 +569,7 @@ namespace WYPHConsole
 			copy_st += "WatchYourPC Hyper アプリ履歴照会" + kaigyou;
 			copy_st += kaigyou;
 			copy_st += "■検索条件" + kaigyou;
-			copy_st += kaigyou_str + kaigyou;
+			copy_st += header + kaigyou;
 			for (int i = 0; i < conditionArray.Count; i++)
 			{
 				appRecord_data_type condition = (appRecord_data_type)conditionArray[i];
@@ -587,7 +587,7 @@ namespace WYPHConsole
 			//検索結果
 			copy_st += "■検索結果" + "　該当 " + total_data_count
 				.ToString() + "件中　" + disp_data_count.ToString() + "件 表示" + kaigyou;
-			copy_st += kaigyou_str + kaigyou;
+			copy_st += header + kaigyou;
 			// When appRecord_data is null, the exception is swallowed and only the headers are
 			// copied.
 			try

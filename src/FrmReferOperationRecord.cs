@@ -481,11 +481,11 @@ namespace WYPHConsole
         {
             int wid = Width;
             int hgt = Height;
-            int st = menuStrip.Height;
+            int menuHeight = menuStrip.Height;
             // The 10, 60 and 55 pixel margins keep the split container below the menu strip and
             // inside the window border. For example, with the designer's 971×791 size, a 26-pixel
             // menu gives Top 36, Width 911 and Height 700.
-            splitContainer.Top = st + 10;
+            splitContainer.Top = menuHeight + 10;
             splitContainer.Left = 20;
             splitContainer.Width = wid - 60;
             splitContainer.Height = hgt - splitContainer.Top- 55;
