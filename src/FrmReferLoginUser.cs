@@ -487,7 +487,8 @@ namespace WYPHConsole
 
         private void reload()
         {
-            // Both kinds rebuild the combos before the list, so both reflect the same file contents.
+            // Combo | Data rebuilds the combos before the list, so both reflect the same file
+            // contents.
             reload(Reload.Combo | Reload.Data);
         }
         private void reload(int kind)

@@ -528,8 +528,8 @@ namespace WYPHConsole
             // CellValueChanged and RowsRemoved can fire while the form is hidden, for example
             // while it is being built. The Visible test keeps those events from running a search.
             if (Visible == false) return;
-            // Reload.Data runs only the search. The combo lists are not rebuilt here, so changing a
-            // condition does not reset the DataSource of the grid being edited.
+            // Reload.Data runs only the search. The combo lists are not rebuilt here, so changing
+            // a condition does not reset the DataSource of the grid being edited.
             reload(Reload.Data);
         }
 
@@ -707,8 +707,8 @@ namespace WYPHConsole
         /// </summary>
         private void refresh()
         {
-            // Both kinds rebuild the combo lists from the file before searching, so entries added
-            // since the last load become selectable.
+            // Combo | Data rebuilds the combo lists from the file before searching, so entries
+            // added since the last load become selectable.
             reload();
             string msg = "最新の情報に更新しました。";
             MessageBox.Show(msg, "操作履歴照会", MessageBoxButtons.OK, MessageBoxIcon.Information);
