@@ -330,7 +330,8 @@ namespace WYPHConsole
             {
                 // F4 opens the drop-down list right away, so a single click on a status or USB
                 // cell is enough to choose a value.
-                SendKeys.Send("{F4}");
+                if (Type.GetType("Mono.Runtime") == null)  // Mono types F4 as a character
+                    SendKeys.Send("{F4}");
             }
         }
 

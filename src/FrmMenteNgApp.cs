@@ -446,7 +446,8 @@ namespace WYPHConsole
 			if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
 			{
 				//F4キーを押してコンボボックスを開く
-				SendKeys.Send("{F4}");
+				if (Type.GetType("Mono.Runtime") == null)  //Mono types F4 as a character
+					SendKeys.Send("{F4}");
 			}
 		}
 		#endregion

@@ -426,7 +426,8 @@ namespace WYPHConsole
 			System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)sender;
 			if(dgv.Columns[e.ColumnIndex] is System.Windows.Forms.DataGridViewComboBoxColumn)
 			{
-				System.Windows.Forms.SendKeys.Send("{F4}");  //DropDownListを開く
+				if(Type.GetType("Mono.Runtime") == null)  //Mono types F4 as a character
+					System.Windows.Forms.SendKeys.Send("{F4}");  //DropDownListを開く
 			}
 		}
 

@@ -484,7 +484,8 @@ namespace WYPHConsole
             DataGridView dgv = (DataGridView)sender;
             if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
             {
-                System.Windows.Forms.SendKeys.Send("{F4}");
+                if (Type.GetType("Mono.Runtime") == null)  // Mono types F4 as a character
+                    System.Windows.Forms.SendKeys.Send("{F4}");
             }
         }
 

@@ -640,7 +640,8 @@ namespace WYPHConsole
 			{
 				// F4 opens the combo drop-down as soon as the cell is entered, so one click both
 				// focuses the cell and shows the choices.
-				SendKeys.Send("{F4}");
+				if (Type.GetType("Mono.Runtime") == null)  // Mono types F4 as a character
+					SendKeys.Send("{F4}");
 			}
 		}
 

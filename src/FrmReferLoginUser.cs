@@ -481,7 +481,8 @@ namespace WYPHConsole
             {
                 // F4 drops a combo cell's list open as soon as the cell is entered, saving a
                 // click.
-                SendKeys.Send("{F4}");
+                if (Type.GetType("Mono.Runtime") == null)  // Mono types F4 as a character
+                    SendKeys.Send("{F4}");
             }
         }
 

@@ -659,7 +659,8 @@ namespace WYPHConsole
             {
                 // F4 opens the drop-down of the combo cell as soon as it is entered, saving a
                 // second click.
-                SendKeys.Send("{F4}");
+                if (Type.GetType("Mono.Runtime") == null)  // Mono types F4 as a character
+                    SendKeys.Send("{F4}");
             }
         }
 
